@@ -49,18 +49,22 @@ namespace SyroZa
         //Хэш функция для строк
         public string get_MD5_Lowercase(string source)
         {
-            MD5 md5Hash = MD5.Create();
-            string hash = GetMd5Hash(md5Hash, source);
-            return hash.ToLower();
+            using (MD5 md5Hash = MD5.Create())
+            {
+                string hash = GetMd5Hash(md5Hash, source);
+                return hash.ToLower();
+            }
         }
 
         public string get_MD5_Uppercase(string source)
         {
-            MD5 md5Hash = MD5.Create();
-            // Hash an input string and save it to hash
-            string hash = GetMd5Hash(md5Hash, source);
-            // Do uppercase as needed
-            return hash.ToUpper();
+            using (MD5 md5Hash = MD5.Create())
+            {
+                // Hash an input string and save it to hash
+                string hash = GetMd5Hash(md5Hash, source);
+                // Do uppercase as needed
+                return hash.ToUpper();
+            }
         }
         /// <summary>
         /// Hashes the UTF-8 bytes of the input, so the same text always gives the same 32-character
