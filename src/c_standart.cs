@@ -32,19 +32,14 @@ namespace SyroZa
             // Seconds since 1970-01-01 UTC, truncated toward zero by the int cast; the double fits
             // an int only until early 2038, after which the cast no longer yields a correct count.
             int unix_INT32 = (int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;
-            string s = unix_INT32.ToString();
-            return Convert.ToInt32(s);
+            return unix_INT32;
         }
 
         public string get_UNIX_STRING()
         {
-            // Same value as get_UNIX_INT32, returned as decimal text; the round trip through
-            // Convert.ToInt32 leaves the digits unchanged.
+            // Same value as get_UNIX_INT32, returned as decimal text.
             int unix_INT32 = (int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds;
-            string s = unix_INT32.ToString();
-            int newInt = Convert.ToInt32(s);
-            string newString = newInt.ToString();
-            return newString;
+            return unix_INT32.ToString();
         }
         //Хэш функция для строк
         public string get_MD5_Lowercase(string source)
