@@ -88,9 +88,7 @@ namespace SyroZa
         /*Получение расположения файла с пометкой EXE*/
         public string ExtractApplicationPathExename()
         {
-            string s;
-            s = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            return s;
+            return System.Reflection.Assembly.GetExecutingAssembly().Location;
         }
         /*Методы конвертации данных*/
         public string convert_MemoryStream_to_String(MemoryStream ms)
@@ -123,9 +121,7 @@ namespace SyroZa
         }
         public string convert_Byte_to_String(byte[] Byte)
         {
-            string data;
-            data = Encoding.Default.GetString(Byte);
-            return data;
+            return Encoding.Default.GetString(Byte);
         }
         /*Метод вызова диалогового окна*/
         public bool MessageBox(string Caption, string Message)
